@@ -1,5 +1,4 @@
 using CYRINO.Interface.LiveStream.Model;
-using CYRINO.Interface.Model;
 using LT.Library.Events;
 using System;
 

@@ -3,7 +3,7 @@ namespace CYRINO.Interface.LiveStream.Model
 	/// <summary>
 	/// Definition of a Endpoint Url with some parameters
 	/// </summary>
-	public interface IEndpointDefinition
+	public partial interface IEndpointDefinition
 	{
 		/// <summary>
 		/// Entire Endpoint Url (e.g. http://192.168.0.123:58176). In some cases this may also require a defined postfix...

@@ -7,11 +7,8 @@ namespace CYRINO.Interface.LiveStream.Model
     /// Connection settings of one receiver endpoint, including timeout, tenant, free-form config
     /// values and credentials.
     /// </summary>
-    public interface IEndpointDefinition
+    public partial interface IEndpointDefinition
     {
-        string Url { get; }
-        int TimeoutInSeconds { get; }
-        int MaxErrorTimeoutInSeconds { get; }
         CYRINO.Interface.LiveStream.InterfaceTenant Tentant { get; }
         Dictionary<string, string> ConfigValues { get; }
 

@@ -14,7 +14,7 @@ namespace CYRINO.Interface.LiveStream.Model
         const string c_EncPrivateKey = "<ENC_PRIVATE_KEY>";
 
         
-        public static string GetUri(string Url)
+        public static string GetUri(this string Url)
         {
             var objUri = new System.Uri(Url);
             return objUri.Scheme + "://" + objUri.Authority + "/" + string.Join("", objUri.Segments.Where(y => y != "/"));

@@ -30,6 +30,10 @@ namespace CYRINO.Interface.Model
         [DataMember] public bool DoReplace { get; set; }
         [XmlIgnore] public bool SendAll { get; private set; }
 
+        /// <summary>
+        /// For XmlSerializer (SerializeModel), which needs a parameterless constructor.
+        /// </summary>
+        private LiveTickerEventModel() { }
         public LiveTickerEventModel(int GameId, bool DoReplace = false, bool SendAll = false, IEnumerable<ILiveTickerEvent> Events = null)
         {
             this.GameId = GameId;
