@@ -207,6 +207,7 @@ namespace CYRINO.Interface.LiveStream.Clients
                     }
                     else { message = string.Format("[{0}s] Timeout reached", _EndpointDefinition.TimeoutInSeconds); }
                     if (LogAPIRequestAndResponse) { LiveStreamServiceOutputLogger.Instance.LogInterface(_EndpointDefinition.Tentant, null, "LineUp", "POST:" + route, GameId, string.Join(Environment.NewLine, new[] { jsonString, "Result: " + (sendDone ? "SUCCESS" : "ERROR: " + message) })); }
+                    LastServiceStatusOnline = sendDone;
                 }
             }
             catch (Exception)
@@ -234,6 +235,7 @@ namespace CYRINO.Interface.LiveStream.Clients
                     }
                     else { message = string.Format("[{0}s] Timeout reached", _EndpointDefinition.TimeoutInSeconds); }
                     if (LogAPIRequestAndResponse) { LiveStreamServiceOutputLogger.Instance.LogInterface(_EndpointDefinition.Tentant, null, "GameInfo", "POST:" + route, GameId, string.Join(Environment.NewLine, new[] { json, "Result: " + (sendDone ? "SUCCESS" : "ERROR: " + message) })); }
+                    LastServiceStatusOnline = sendDone;
                 }
             }
             catch (Exception)
@@ -270,6 +272,7 @@ namespace CYRINO.Interface.LiveStream.Clients
                         else { message = string.Format("[{0}s] Timeout reached", _EndpointDefinition.TimeoutInSeconds); }
                         if (LogAPIRequestAndResponse) { LiveStreamServiceOutputLogger.Instance.LogInterface(_EndpointDefinition.Tentant, null, "Clock", "POST:" + route, GameId, string.Join(Environment.NewLine, new[] { jsonString, "Result: " + (sendDone ? "SUCCESS" : "ERROR: " + message) })); }
                     });
+                    LastServiceStatusOnline = sendDone;
                 }
             }
             catch (Exception)
@@ -333,6 +336,7 @@ namespace CYRINO.Interface.LiveStream.Clients
                             else { message = string.Format("[{0}s] Timeout reached", _EndpointDefinition.TimeoutInSeconds); }
                             if (LogAPIRequestAndResponse) { LiveStreamServiceOutputLogger.Instance.LogInterface(_EndpointDefinition.Tentant, null, "Event: ActionEvent", "POST:" + route, GameId, string.Join(Environment.NewLine, new[] { jsonString, "Result: " + (sendDone ? "SUCCESS" : "ERROR: " + message) })); }
                         }
+                        LastServiceStatusOnline = sendDone;
                     }
                 }
 
