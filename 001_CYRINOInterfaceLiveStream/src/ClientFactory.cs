@@ -53,15 +53,19 @@ namespace CYRINO.Interface.LiveStream
         public void SendTime(int GameId, DateTime GameStart, int ElapsedSeconds, bool FromTick)
         {
             // Skips the send entirely if a time send is already marked as running, instead of
-            // queueing it. A dropped tick is not retried here.
+            // queueing it. A dropped tick is not retried here; the mark is cleared even when the
+            // send throws.
             if (_timeRunning == null)
             {
                 _timeRunning = "running";
-                lock (_timeRunning)
+                try
                 {
-                    this._eventClient.SendGameTime(ElapsedSeconds, GameId, GameStart);
+                    lock (_timeRunning)
+                    {
+                        this._eventClient.SendGameTime(ElapsedSeconds, GameId, GameStart);
+                    }
                 }
-                _timeRunning = null;
+                finally { _timeRunning = null; }
             }
         }
 

@@ -20,7 +20,7 @@ namespace CYRINO.Interface.LiveStream
         /// </summary>
         readonly string _outputFileName = string.Concat(AppDomain.CurrentDomain.BaseDirectory, "LiveStreamInterfaceOutputLog.txt");
 
-        static LiveStreamServiceOutputLogger _instance;
+        static LiveStreamServiceOutputLogger _instance = new LiveStreamServiceOutputLogger();
 
         bool _logDirCheckExecuted = false;
 
@@ -72,26 +72,29 @@ namespace CYRINO.Interface.LiveStream
         }
 
         /// <summary>
-        /// Fire-and-forget: the caller returns at once and write errors never reach it. Writes to
-        /// the same file may run concurrently, because this path takes no lock.
+        /// Fire-and-forget: the caller returns at once and write errors never reach it. The writes
+        /// take the same lock as Log, so appends to one file do not collide.
         /// </summary>
         public void LogInterface(InterfaceTenant Tenant, ILiveTickerEvent Event, string SpecialEventAction, string Endpoint, int GameId, string Content)
         {
             System.Threading.Tasks.Task.Run(() =>
             {
-                try
-                {
-                    // Interface logs are written in code page 1252, while the general and error
-                    // logs use the default encoding of AppendAllLines.
-                    File.AppendAllLines(GetIntOutputFileName(Tenant, GameId), getLogLine(Event, SpecialEventAction, Endpoint, Content), System.Text.Encoding.GetEncoding(1252));
-                }
-                catch (Exception ex)
+                lock (_lock)
                 {
                     try
                     {
-                        File.AppendAllLines(_outputFileName + ".error.log", new string[] { string.Format("[{0}]\tERROR: {1}", DateTime.Now.ToString(), ex.Message) });
+                        // Interface logs are written in code page 1252, while the general and error
+                        // logs use the default encoding of AppendAllLines.
+                        File.AppendAllLines(GetIntOutputFileName(Tenant, GameId), getLogLine(Event, SpecialEventAction, Endpoint, Content), System.Text.Encoding.GetEncoding(1252));
                     }
-                    catch { }
+                    catch (Exception ex)
+                    {
+                        try
+                        {
+                            File.AppendAllLines(_outputFileName + ".error.log", new string[] { string.Format("[{0}]\tERROR: {1}", DateTime.Now.ToString(), ex.Message) });
+                        }
+                        catch { }
+                    }
                 }
             }
             );

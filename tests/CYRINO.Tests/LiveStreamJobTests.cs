@@ -99,6 +99,20 @@ namespace CYRINO.Tests
         }
 
         [Fact]
+        public void SendTime_GoesOnAfterASendThatThrew()
+        {
+            using (var receiver = new ReceiverFixture())
+            {
+                var factory = receiver.Factory();
+                factory.OnConnectionStateChanged += (tenantId, connected) => throw new InvalidOperationException();
+
+                Assert.Throws<InvalidOperationException>(() => factory.SendTime(18, DateTime.Now, 1, true));
+                Assert.Throws<InvalidOperationException>(() => factory.SendTime(18, DateTime.Now, 2, true));
+                Assert.Equal(2, receiver.Requests.Count);
+            }
+        }
+
+        [Fact]
         public void NothingIsSentBeforeTheStartOffsetWindowOpens()
         {
             using (var receiver = new ReceiverFixture())

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using CYRINO.Interface.LiveStream;
 using CYRINO.Interface.LiveStream.Model;
 using Xunit;
@@ -117,6 +119,34 @@ namespace CYRINO.Tests
             Assert.Equal(new[] { 4, 3, 5, 1 }, model.Events.Select(y => y.InternalSortId));
             Assert.Equal(new[] { 1, 3, 4 }, model.GetEventsByTypes(new List<LiveTickerEventType> { LiveTickerEventType.Action, LiveTickerEventType.MTOAttack }).Select(y => y.InternalSortId));
             Assert.Single(model.GetEventsByType(LiveTickerEventType.Clock));
+        }
+
+        static T DataContractRoundTrip<T>(T Value)
+        {
+            var serializer = new DataContractSerializer(typeof(T));
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, Value);
+                stream.Position = 0;
+                return (T)serializer.ReadObject(stream);
+            }
+        }
+
+        [Fact]
+        public void EventModel_RoundTripsThroughTheDataContractSerializer()
+        {
+            var model = DataContractRoundTrip(new LiveTickerEventModel(1, DateTime.Now, Events: new ILiveTickerEvent[]
+            {
+                new LiveTickerEventAction { EntryId = 7, Seconds = 20 },
+                new LiveTickerEventClock { Mode = LiveTickerClockGameMode.Clock_Stop, Seconds = 10 },
+                new LiveTickerEventHeader { GameNr = 12, InternalSortId = 1 },
+                new LiveTickerEventLineUp { PlayerOrStaffId = 101, InternalSortId = 2 },
+                new LiveTickerEventMTORemainingAttacks { RemainingAttacks = 2, InternalSortId = 3 },
+            }));
+
+            Assert.Equal(new[] { LiveTickerEventType.GameInfo, LiveTickerEventType.LineUp, LiveTickerEventType.MTOAttack, LiveTickerEventType.Clock, LiveTickerEventType.Action }, model.Events.Select(y => ((ILiveTickerEventType)y).EventType).ToArray());
+            Assert.Equal(7, ((LiveTickerEventAction)model.Events[4]).EntryId);
+            Assert.Equal(LiveTickerTeamTypeEnum.TeamB, DataContractRoundTrip(LiveTickerTeamTypeEnum.TeamB));
         }
     }
 }

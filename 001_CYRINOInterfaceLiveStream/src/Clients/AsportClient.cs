@@ -125,10 +125,10 @@ namespace CYRINO.Interface.LiveStream.Clients
                     LiveStreamServiceOutputLogger.Instance.LogInterface(InterfaceTenant.asport, null, "DeleteEvent", $"DELETE:{route}", GameId, "");
                 }
                 string url = LivestreamWebHelper.GetUri(_EndpointDefinition.Url + "/" + route);
-                // SendAsync returns the body on success and an error message on failure, so a null
-                // result is treated as online and any returned text as offline.
-                string output = Task.Run(() => SendAsync(url, HttpMethod.Delete)).Result;
-                LastServiceStatusOnline = output == null;
+                // SendAsync returns text both on success and on failure, so the delete is sent
+                // directly and its status code decides.
+                var response = Task.Run(() => Client.DeleteAsync(url)).Result;
+                LastServiceStatusOnline = response.IsSuccessStatusCode;
             }
             catch (Exception ex)
             {
@@ -203,7 +203,8 @@ namespace CYRINO.Interface.LiveStream.Clients
         {
             try
             {
-                bool _success = false;
+                // Stays null until a post has run; each post then keeps it only when it succeeds.
+                bool? _success = null;
 
                 string route = string.Format("game/{0}", Envelope.GameId);
                 var _headers = Envelope.Events.Where(y => y.GetType() == typeof(LiveTickerEventHeader)).FirstOrDefault();
@@ -215,12 +216,8 @@ namespace CYRINO.Interface.LiveStream.Clients
                     route = "game";
                     var t = PostAsync(jsonString, route + subRoute);
 
-                    if (t.Wait(_EndpointDefinition.TimeoutInSeconds * 1000))
-                    {
-                        // Only completion within the timeout is checked here, not the bool result
-                        // of the post.
-                        _success = true;
-                    }
+                    // Completion within the timeout and the bool result of the post both count.
+                    _success = t.Wait(_EndpointDefinition.TimeoutInSeconds * 1000) && t.Result;
                     if (writeRequestToFile)
                     {
                         LiveStreamServiceOutputLogger.Instance.LogInterface(InterfaceTenant.asport, _headers, string.Empty, "POST:" + route + subRoute, Envelope.GameId, jsonString + Environment.NewLine + "Result: " + _success.ToString());
@@ -236,12 +233,9 @@ namespace CYRINO.Interface.LiveStream.Clients
                            
                     var t = PostAsync(jsonString, route + subRoute);
 
-                    if (t.Wait(_EndpointDefinition.TimeoutInSeconds * 1000))
-                    {
-                        // Lineup and action posts can only keep success as it is; they never set
-                        // it, so without a header it stays false.
-                        _success = _success && true;
-                    }
+                    // Lineup and action posts keep success only when they succeed too; without a
+                    // header the first of them sets it.
+                    _success = t.Wait(_EndpointDefinition.TimeoutInSeconds * 1000) && t.Result && _success != false;
                     if (writeRequestToFile)
                     {
                         LiveStreamServiceOutputLogger.Instance.LogInterface(InterfaceTenant.asport, null, "Event: LineUp", "POST:" + route + subRoute, Envelope.GameId, jsonString + Environment.NewLine + "Result: " + _success.ToString());
@@ -256,10 +250,7 @@ namespace CYRINO.Interface.LiveStream.Clients
 
                     var t = PostAsync(jsonString, route);
 
-                    if (t.Wait(_EndpointDefinition.TimeoutInSeconds * 1000))
-                    {
-                        _success = _success && true;
-                    }                    
+                    _success = t.Wait(_EndpointDefinition.TimeoutInSeconds * 1000) && t.Result && _success != false;
                     if (writeRequestToFile)
                     {
                         LiveStreamServiceOutputLogger.Instance.LogInterface(InterfaceTenant.asport, null, "Event: Actions", "POST:" + route, Envelope.GameId, jsonString + Environment.NewLine + "Result: " + _success.ToString());
@@ -267,7 +258,7 @@ namespace CYRINO.Interface.LiveStream.Clients
                 }
 
 
-                LastServiceStatusOnline = _success;
+                LastServiceStatusOnline = _success == true;
 
             }
             catch (Exception ex)
@@ -352,8 +343,7 @@ namespace CYRINO.Interface.LiveStream.Clients
         }
 
         /// <summary>
-        /// Unlike PostAsync, the status code is not checked, so any HTTP response counts as
-        /// success.
+        /// Like PostAsync, a non-success status code counts as failure.
         /// </summary>
         public async Task<bool> PutAsnyc(string jsonString, string route)
         {
@@ -367,6 +357,7 @@ namespace CYRINO.Interface.LiveStream.Clients
                 string uri = LivestreamWebHelper.GetUri(_EndpointDefinition.Url + "/" + route);
 
                 response = await Client.PutAsync(uri, httpContent);
+                response.EnsureSuccessStatusCode();
                 string responseMessage = await response.Content.ReadAsStringAsync();
                 success = true;
             }

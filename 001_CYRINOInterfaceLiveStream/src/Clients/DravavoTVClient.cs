@@ -47,15 +47,18 @@ namespace CYRINO.Interface.LiveStream.Clients
         public Exception CheckConnection(IEndpointDefinition EndpointDefinition)
         {
             ConnectionTestSucceeded = false;
-            _EndpointDefinition = EndpointDefinition as DravavoTVEndpointDefinition;
-            Exception checkResult = checkServiceEnabled(_EndpointDefinition.ServerAddress, _EndpointDefinition.Port);
+            var definition = EndpointDefinition as DravavoTVEndpointDefinition;
+            string endPoint = _EndPoint;
+            Exception checkResult = checkServiceEnabled(definition.ServerAddress, definition.Port);
             if (checkResult == null)
             {
-                // A fresh proxy is built for the new address only after the check passed;
-                // otherwise the old proxy stays.
+                // The new definition and a fresh proxy for its address are taken only after the
+                // check passed; otherwise the old definition, proxy and log endpoint stay.
+                _EndpointDefinition = definition;
                 _eventClient = getEventService(_EndpointDefinition.ServerAddress, _EndpointDefinition.Port);
                 ConnectionTestSucceeded = true;
             }
+            else { _EndPoint = endPoint; }
             return checkResult;
         }
 
@@ -207,16 +210,22 @@ namespace CYRINO.Interface.LiveStream.Clients
                     return e;
                 }
             }
+            finally
+            {
+                // The check proxy is only for this call.
+                x.Abort();
+            }
         }
         
         private void reInitClient(Exception e)
         {
             // Serializes rebuilding the proxy; the lock is per instance while the proxy field is
-            // static.
+            // static. The faulted proxy is aborted before it is replaced.
             lock(this)
             {
                 try
                 {
+                    _eventClient?.Abort();
                     _eventClient = getEventService(_EndpointDefinition.ServerAddress, _EndpointDefinition.Port);
                 }
                 catch (Exception ex)

@@ -257,10 +257,11 @@ namespace CYRINO.Interface.LiveStream.Clients
                 if (Events != null && Events.Count > 0)
                 {
                     route = string.Format("{0}/gameclock", GameId);
-                    // Each clock event goes as its own POST, in list order; the shared sendDone
-                    // and message carry the last event's values into its log entry.
+                    // Each clock event goes as its own POST, in list order; sendDone starts false
+                    // for each, so its log entry shows its own result.
                     Events.ForEachTry(y =>
                     {
+                        sendDone = false;
                         string jsonString = y.ToLTReceiverJsonString();
 
                         T = JsonApiClientHelper.PostAsync(Client, _EndpointDefinition, jsonString, route);
@@ -312,6 +313,7 @@ namespace CYRINO.Interface.LiveStream.Clients
                             {
                                 jsonString = JsonConvert.SerializeObject(y);
                                 message = "n/a";
+                                sendDone = false;
                                 string lRoute = string.Format("{0}/{1}", route, y.EntryId);
                                 T = JsonApiClientHelper.PutAsnyc(Client, _EndpointDefinition, jsonString, lRoute);
 

@@ -83,15 +83,19 @@ namespace CYRINO.Interface.LiveStream.Model
     [DataContract]
     public enum LiveTickerTeamTypeEnum
     {
+        [EnumMember]
         None,
         /// <summary>
         /// Event-->TeamA: Team-Typ "Host"
         /// </summary>
+        [EnumMember]
         TeamA,
         /// <summary>
         /// Event-->TeamB: Team-Typ "Visit"
         /// </summary>
+        [EnumMember]
         TeamB,
+        [EnumMember]
         NoTeam
     }
     #endregion

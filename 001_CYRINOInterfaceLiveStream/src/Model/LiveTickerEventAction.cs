@@ -30,10 +30,11 @@ namespace CYRINO.Interface.LiveStream.Model
 
 
         /// <summary>
-        /// Fixed per class so filters can select these events by kind.
+        /// Fixed per class so filters can select these events by kind; the empty setter
+        /// lets the data contract serializer read the member back.
         /// </summary>
         [DataMember]
-        public LiveTickerEventType EventType { get { return LiveTickerEventType.Action; } }
+        public LiveTickerEventType EventType { get { return LiveTickerEventType.Action; } private set { } }
 
 
 

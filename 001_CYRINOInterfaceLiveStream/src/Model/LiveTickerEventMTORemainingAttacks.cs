@@ -22,9 +22,10 @@ namespace CYRINO.Interface.LiveStream.Model
         public long EntryId { get; set; }
 
         /// <summary>
-        /// Fixed per class so filters can select these events by kind.
+        /// Fixed per class so filters can select these events by kind; the empty setter
+        /// lets the data contract serializer read the member back.
         /// </summary>
         [DataMember]
-        public LiveTickerEventType EventType { get { return LiveTickerEventType.MTOAttack; } }
+        public LiveTickerEventType EventType { get { return LiveTickerEventType.MTOAttack; } private set { } }
     }
 }

@@ -30,11 +30,12 @@ namespace CYRINO.Interface.LiveStream.Model
         private ConcurrentBag<ILiveTickerEvent> _Events;
         /// <summary>
         /// Sorted by game seconds, then by InternalSortId for events in the same second; changes to
-        /// the returned list do not affect the model.
+        /// the returned list do not affect the model. The data contract serializer, which skips the
+        /// constructor, fills the bag through the private setter.
         /// </summary>
         [DataMember]
         [XmlIgnore]
-        public List<ILiveTickerEvent> Events { get { return _Events.OrderBy(x => x.Seconds).ThenBy(x => x.InternalSortId).ToList(); } }
+        public List<ILiveTickerEvent> Events { get { return _Events.OrderBy(x => x.Seconds).ThenBy(x => x.InternalSortId).ToList(); } private set { _Events = new ConcurrentBag<ILiveTickerEvent>(value); } }
 
 
         [DataMember]
