@@ -121,7 +121,7 @@ namespace CYRINO.Tests
             Assert.Single(model.GetEventsByType(LiveTickerEventType.Clock));
         }
 
-        static T DataContractRoundTrip<T>(T Value)
+        internal static T DataContractRoundTrip<T>(T Value)
         {
             var serializer = new DataContractSerializer(typeof(T));
             using (var stream = new MemoryStream())

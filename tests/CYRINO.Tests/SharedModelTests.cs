@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using CYRINO.Interface.Model;
 using Xunit;
@@ -17,6 +18,15 @@ namespace CYRINO.Tests
             Assert.Contains("<LiveTickerEventModel", xml);
             Assert.Contains("<GameId>4711</GameId>", xml);
             Assert.Contains("<DoReplace>true</DoReplace>", xml);
+        }
+
+        [Fact]
+        public void Model_RoundTripsItsEventsThroughTheDataContractSerializer()
+        {
+            var model = LiveStreamRuleTests.DataContractRoundTrip(new LiveTickerEventModel(4711, Events: new ILiveTickerEvent[] { new LiveTickerEventAction { Seconds = 20 }, new LiveTickerEventClock { Seconds = 10 } }));
+
+            Assert.Equal(new[] { 10, 20 }, model.Events.Select(y => y.Seconds));
+            Assert.Equal(4711, model.GameId);
         }
     }
 }

@@ -21,9 +21,10 @@ namespace CYRINO.Interface.Model
     {
         [DataMember]
         [XmlIgnore] // XmlSerializer has no direct interface serialization support
-        public List<ILiveTickerEvent> Events => _Events.OrderBy(x => x.Seconds).ThenBy(x => x.InternalSortId).ToList();
+        public List<ILiveTickerEvent> Events { get => _Events.OrderBy(x => x.Seconds).ThenBy(x => x.InternalSortId).ToList(); private set => _Events = new ConcurrentBag<ILiveTickerEvent>(value); }
         /// <summary>
-        /// The bag lets several threads add without a lock but keeps no order.
+        /// The bag lets several threads add without a lock but keeps no order. The data contract
+        /// serializer skips this initializer and fills the bag through the Events setter.
         /// </summary>
         private ConcurrentBag<ILiveTickerEvent> _Events = new ConcurrentBag<ILiveTickerEvent>();
         [DataMember] public int GameId { get; set; }
@@ -55,11 +56,12 @@ namespace CYRINO.Interface.Model
     [DataContract]
     public abstract class LiveTickerEventBase : ILiveTickerEvent
     {
+        static int _LastSortId;
         public LiveTickerEventBase()
         {
-            // Whole seconds of local time of day at creation, e.g. 13:05:30 gives 47130. Events
-            // built within the same second tie.
-            InternalSortId = Convert.ToInt32(DateTime.Now.TimeOfDay.TotalSeconds);
+            // A running number in creation order, so events with equal game seconds keep the order
+            // they were built in, also across midnight.
+            InternalSortId = System.Threading.Interlocked.Increment(ref _LastSortId);
         }
         [DataMember] public int InternalSortId { get; set; }
 
