@@ -86,16 +86,17 @@ namespace CYRINO.Updater
 		{
 			System.Globalization.CultureInfo culture;
 			// An empty culture means none was chosen yet, so it is taken from the client's config
-			// file. If reading the key throws, the installed UI culture is used instead.
+			// file. If the file, its section or the key is missing, the installed UI culture is used
+			// instead.
 			if (m_strCulture == "")
 			{
 				//Config auslesen
 				string strfPfad = AppDomain.CurrentDomain.BaseDirectory + "LT.Client.exe.config";
-				var settings = getNameValueCollectionSection("userSettings/LT.Client.Properties.Settings", strfPfad);
 
 				try
 				{
-					m_strCulture = settings["Language"];
+					var settings = getNameValueCollectionSection("userSettings/LT.Client.Properties.Settings", strfPfad);
+					m_strCulture = settings["Language"] ?? System.Globalization.CultureInfo.InstalledUICulture.Name;
 				}
 				catch
 				{

@@ -34,8 +34,11 @@ namespace CYRINO.Updater
 		{
 			System.Drawing.Graphics graphicsObj;
 			graphicsObj = e.Graphics;
-			graphicsObj.DrawString( "Willkommen beim Setup-Assistenten von", new Font( "Microsoft Sans Serif", 12, FontStyle.Bold ), new SolidBrush( System.Drawing.Color.Black ), 8, 12 );
-			graphicsObj.DrawString( _ProductTitle, new Font( "Microsoft Sans Serif", 12, FontStyle.Bold ), new SolidBrush( System.Drawing.Color.Black ), 8, 32 );
+			using (Font font = new Font( "Microsoft Sans Serif", 12, FontStyle.Bold ))
+			{
+				graphicsObj.DrawString( "Willkommen beim Setup-Assistenten von", font, Brushes.Black, 8, 12 );
+				graphicsObj.DrawString( _ProductTitle, font, Brushes.Black, 8, 32 );
+			}
 		}
 
 		private void frmMain_Load( object sender, EventArgs e )
@@ -129,8 +132,10 @@ namespace CYRINO.Updater
 						}
 
 						//Registry eintragen
-						Microsoft.Win32.RegistryKey key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey( "SOFTWARE\\ZENMERIO", true );
-						key2.SetValue( CYRINO.Updater.Properties.Settings.Default.ProductTitle + " Version", Program.NewVersionString );
+						using (Microsoft.Win32.RegistryKey key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey( "SOFTWARE\\ZENMERIO", true ))
+						{
+							key2.SetValue( CYRINO.Updater.Properties.Settings.Default.ProductTitle + " Version", Program.NewVersionString );
+						}
 						// Fills the bar completely: maximum 10, value 10.
 						this.updateStatus( 10, 10, "" );
 					}

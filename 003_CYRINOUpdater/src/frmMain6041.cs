@@ -48,8 +48,11 @@ namespace CYRINO.Updater
 		{
 			System.Drawing.Graphics graphicsObj;
 			graphicsObj = e.Graphics;
-			graphicsObj.DrawString(ResManager.GetText("txt0379"), new Font("Microsoft Sans Serif", 12, FontStyle.Bold), new SolidBrush(System.Drawing.Color.Black), 8, 12);
-			graphicsObj.DrawString(_ProductTitle, new Font("Microsoft Sans Serif", 12, FontStyle.Bold), new SolidBrush(System.Drawing.Color.Black), 8, 32);
+			using (Font font = new Font("Microsoft Sans Serif", 12, FontStyle.Bold))
+			{
+				graphicsObj.DrawString(ResManager.GetText("txt0379"), font, Brushes.Black, 8, 12);
+				graphicsObj.DrawString(_ProductTitle, font, Brushes.Black, 8, 32);
+			}
 
 		}
 
@@ -146,7 +149,12 @@ namespace CYRINO.Updater
 					}
 				}
 
-				prc.Start();
+				try
+				{
+					prc.Start();
+				}
+				// The user declined the elevation prompt (ERROR_CANCELLED): the form just closes.
+				catch (Win32Exception ex) when (ex.NativeErrorCode == 1223) { }
 			}
 		}
 		#region Update-Proceduere
@@ -197,8 +205,10 @@ namespace CYRINO.Updater
 						}
 
 						//Registry eintragen
-						Microsoft.Win32.RegistryKey key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\ZENMERIO", true);
-						key2.SetValue(CYRINO.Updater.Properties.Settings.Default.ProductTitle + " Version", Program.NewVersionString);
+						using (Microsoft.Win32.RegistryKey key2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\ZENMERIO", true))
+						{
+							key2.SetValue(CYRINO.Updater.Properties.Settings.Default.ProductTitle + " Version", Program.NewVersionString);
+						}
 						this.updateStatus(10, 10, "");
 					}
 					catch (Exception ex)
@@ -318,9 +328,9 @@ namespace CYRINO.Updater
 		private void doUpdate_VersionBridgePrepCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			this._UpdateMode = UpdateMode.Done;
-			// This relative path resolves against the current working directory, not the program
-			// folder used for extraction.
-			if (System.IO.File.Exists("LT.Client.VersionBridge.exe") == false)
+			// Looked for in the program folder the package was extracted to, whatever the working
+			// directory.
+			if (System.IO.File.Exists(AppDomain.CurrentDomain.BaseDirectory + "LT.Client.VersionBridge.exe") == false)
 			{
 				//Client-Update failed
 				this._InError = true;

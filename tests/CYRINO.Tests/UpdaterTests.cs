@@ -60,7 +60,7 @@ namespace CYRINO.Tests
         string[] Run(params string[] Args)
         {
             string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = _dir; // the bridge check looks for LT.Client.VersionBridge.exe there
+            Environment.CurrentDirectory = Path.GetTempPath(); // started from elsewhere, as from a shortcut
             AppDomain domain = AppDomain.CreateDomain("updater", null, new AppDomainSetup { ApplicationBase = _dir + Path.DirectorySeparatorChar, ConfigurationFile = Path.Combine(_dir, "CYRINO.Updater.exe.config") });
             try
             {
@@ -143,6 +143,11 @@ namespace CYRINO.Tests
 
             Assert.Equal(new[] { "Suivant >", "La mise à jour vers Live-Ticker va être effectuée." }, new[] { texts[0], texts[1] });
             Assert.Equal("Une erreur s'est produite lors de la mise à jour. Veuillez réessayer la mise à jour.", texts[2]);
+
+            string config = Path.Combine(_dir, "LT.Client.exe.config");
+            File.WriteAllText(config, File.ReadAllText(config).Replace("\"Language\"", "\"Theme\""));
+            texts = Run("title:Live-Ticker", "version:2.0.0", "archive:" + Path.Combine(_dir, "missing.zip"));
+            Assert.Contains(texts[0], new[] { "Weiter >", "Suivant >", "Next >", "Avanti >" }); // the installed UI culture's
         }
     }
 
