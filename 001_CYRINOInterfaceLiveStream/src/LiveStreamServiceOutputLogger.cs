@@ -20,7 +20,7 @@ namespace CYRINO.Interface.LiveStream
         /// </summary>
         readonly string _outputFileName = string.Concat(AppDomain.CurrentDomain.BaseDirectory, "LiveStreamInterfaceOutputLog.txt");
 
-        static LiveStreamServiceOutputLogger _instance = new LiveStreamServiceOutputLogger();
+        static readonly LiveStreamServiceOutputLogger _instance = new LiveStreamServiceOutputLogger();
 
         bool _logDirCheckExecuted = false;
 
@@ -31,8 +31,6 @@ namespace CYRINO.Interface.LiveStream
         {
             get
             {
-                if (_instance == null)
-                    _instance = new LiveStreamServiceOutputLogger();
                 return _instance;
             }
         }
